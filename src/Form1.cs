@@ -246,7 +246,7 @@ namespace FMHTool
 			if (person.NonPlayingData != null)
 			{
 				foreach (FieldInfo field in ratingFields)
-					staffGridView.Rows.Add(field.Name, field.GetValue(person.NonPlayingData));
+					staffGridView.Rows.Add(field.Name, field.GetValue(person.NonPlayingData).ToString());
 			}
 		}
 
@@ -275,7 +275,7 @@ namespace FMHTool
 			}
 			catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException)
 			{
-				cell.Value = field.GetValue(staff);
+				cell.Value = field.GetValue(staff).ToString();
 			}
 		}
 	}
