@@ -147,8 +147,9 @@ namespace FMHTool
             // Encoding.Default is the machine's ANSI code page, so name bytes depend on the system
             // locale.
             byte[] txt = Encoding.Default.GetBytes(Name);
-            writer.Write(txt);
-            // Zero bytes pad the name to TextLength.Standard, e.g. a 10-byte name gets 41 zeros.
+            writer.Write(txt, 0, Math.Min(txt.Length, TextLength.Standard));
+            // Zero bytes pad the name to TextLength.Standard, e.g. a 10-byte name gets 41 zeros;
+            // a longer name is cut to that width.
             if (txt.Length < TextLength.Standard)
             {
                 for (int i = 0; i < TextLength.Standard - txt.Length; i++)
@@ -156,7 +157,7 @@ namespace FMHTool
             }
             writer.Write(NameGender);
             txt = Encoding.Default.GetBytes(ShortName);
-            writer.Write(txt);
+            writer.Write(txt, 0, Math.Min(txt.Length, TextLength.Short));
             if (txt.Length < TextLength.Short)
             {
                 for (int i = 0; i < TextLength.Short - txt.Length; i++)

@@ -133,6 +133,7 @@ namespace FMHTool.Tests
 		{
 			Find<ListBox>("clubListBox").SelectedIndex = 1;
 			Find<TextBox>("nameTextBox").Text = "Gamma Town";
+			Find<TextBox>("shortNameTextBox").Text = "Gamma Town Football Club Reserves";
 			Find<ComboBox>("clubNationComboBox").SelectedIndex = 2;
 			Assert.Equal("Gamma Town", Find<ListBox>("clubListBox").Items[1]);
 			form.SaveDatabase();
@@ -140,6 +141,7 @@ namespace FMHTool.Tests
 			List<Club> clubs = ReadBack("club.dat", reader => new Club(reader));
 			Assert.Equal("Gamma Town".PadRight(TextLength.Standard, '\0'), clubs[1].Name);
 			Assert.Equal(3, clubs[1].Nation);
+			Assert.Equal("Gamma Town Football Club R", clubs[1].ShortName);
 			Assert.Equal("Alpha FC".PadRight(TextLength.Standard, '\0'), clubs[0].Name);
 		}
 
