@@ -11,12 +11,12 @@ namespace FMHTool
             uint g = (uint)(c & 0x3e0);
             uint b = (uint)(c & 0x1f);
             // Moves each 5-bit channel to the top of its byte.
-            uint temp = (r << 9) | (g << 6) | (b << 3);
+            uint rgb = (r << 9) | (g << 6) | (b << 3);
             return Color.FromArgb
             (
                 (int)a * 0x1FE00 |
-                (int)temp |
-                (int)((temp >> 5) & 0x70707)
+                (int)rgb |
+                (int)((rgb >> 5) & 0x70707)
             );
         }
 
