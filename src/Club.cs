@@ -168,15 +168,10 @@ namespace FMHTool
 
             ColorConverter colorConverter = new ColorConverter();
             // Alpha is forced to 0 so every colour goes to ToARGB1555 with the same alpha.
-            Color tempForegroundColour1 = Color.FromArgb(0, ForegroundColour1);
-            Color tempBackgroundColour1 = Color.FromArgb(0, BackgroundColour1);
-            Color tempForegroundColour2 = Color.FromArgb(0, ForegroundColour2);
-            Color tempBackgroundColour2 = Color.FromArgb(0, BackgroundColour2);
-
-            writer.Write(colorConverter.ToARGB1555(tempForegroundColour1));
-            writer.Write(colorConverter.ToARGB1555(tempBackgroundColour1));
-            writer.Write(colorConverter.ToARGB1555(tempForegroundColour2));
-            writer.Write(colorConverter.ToARGB1555(tempBackgroundColour2));
+            writer.Write(colorConverter.ToARGB1555(Color.FromArgb(0, ForegroundColour1)));
+            writer.Write(colorConverter.ToARGB1555(Color.FromArgb(0, BackgroundColour1)));
+            writer.Write(colorConverter.ToARGB1555(Color.FromArgb(0, ForegroundColour2)));
+            writer.Write(colorConverter.ToARGB1555(Color.FromArgb(0, BackgroundColour2)));
 
             writer.Write(ProfessionalStatus);
             writer.Write(Training);
