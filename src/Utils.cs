@@ -13,7 +13,7 @@ namespace FMHTool
         /// </summary>
         public static DateTime ParseFMDate(int days, int year)
         {
-            //nChecks for leap year
+            //Checks for leap year
             if (DateTime.IsLeapYear(year) == true && days == 59)
                 return new DateTime(year, 2, 29);
 
