@@ -144,7 +144,7 @@ namespace FMHTool
 			// nameTextBox
 			// 
 			this.nameTextBox.Location = new System.Drawing.Point(320, 6);
-			this.nameTextBox.MaxLength = 51;
+			this.nameTextBox.MaxLength = TextLength.Standard;
 			this.nameTextBox.Name = "nameTextBox";
 			this.nameTextBox.Size = new System.Drawing.Size(290, 20);
 			this.nameTextBox.TabIndex = 2;
@@ -161,7 +161,7 @@ namespace FMHTool
 			// shortNameTextBox
 			// 
 			this.shortNameTextBox.Location = new System.Drawing.Point(320, 32);
-			this.shortNameTextBox.MaxLength = 26;
+			this.shortNameTextBox.MaxLength = TextLength.Short;
 			this.shortNameTextBox.Name = "shortNameTextBox";
 			this.shortNameTextBox.Size = new System.Drawing.Size(290, 20);
 			this.shortNameTextBox.TabIndex = 4;
